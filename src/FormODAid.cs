@@ -154,8 +154,16 @@ namespace ODTranslateAid
             translations.LoadFile(loadFile, true);
 
             this.Text = this.Text + " - updated with: " + (new FileInfo(loadFile)).Name;
-            // The entry label is refreshed because Count may have grown.
-            entryNum.Text = "Entry " + (indexCurrent + 1) + " of " + translations.Count;
+            // A past-last index stays past the last entry, so the empty box is not written into a
+            // new phrase. The label (at a sentinel it keeps "no entry selected") and the buttons are
+            // refreshed because Count may have grown.
+            if (indexCurrent == countOld) indexCurrent = translations.Count;
+            if (indexCurrent >= 0 && indexCurrent < translations.Count)
+                entryNum.Text = "Entry " + (indexCurrent + 1) + " of " + translations.Count;
+            button2.Enabled = indexCurrent != -1 && translations.Count > 0;
+            button1.Enabled = indexCurrent != translations.Count && translations.Count > 0;
+            button4.Enabled = indexCurrent != -1 && translations.Count > 0;
+            button3.Enabled = indexCurrent != translations.Count && translations.Count > 0;
 
             // For example, 120 phrases before and 135 after reports 15 new phrases.
             MessageBox.Show((translations.Count - countOld) + " new source phrases added",
