@@ -37,8 +37,8 @@ namespace ODTranslateAid
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormODAid));
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.nextButton = new System.Windows.Forms.Button();
+            this.previousButton = new System.Windows.Forms.Button();
             this.origText = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -55,29 +55,29 @@ namespace ODTranslateAid
             this.specialToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mergeinnewwordsfromnewerlangToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.resettranslationsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
+            this.findNextButton = new System.Windows.Forms.Button();
+            this.findPreviousButton = new System.Windows.Forms.Button();
             this.toolStripContainer1.SuspendLayout();
             this.menuStrip2.SuspendLayout();
             this.SuspendLayout();
             // 
-            // button1
+            // nextButton
             // 
-            this.button1.Location = new System.Drawing.Point(452, 331);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(74, 23);
-            this.button1.TabIndex = 18;
-            this.button1.Text = "Next";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.nextButton.Location = new System.Drawing.Point(452, 331);
+            this.nextButton.Name = "nextButton";
+            this.nextButton.Size = new System.Drawing.Size(74, 23);
+            this.nextButton.TabIndex = 18;
+            this.nextButton.Text = "Next";
+            this.nextButton.Click += new System.EventHandler(this.nextButton_Click);
             // 
-            // button2
+            // previousButton
             // 
-            this.button2.Location = new System.Drawing.Point(15, 331);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(74, 23);
-            this.button2.TabIndex = 19;
-            this.button2.Text = "Previous";
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.previousButton.Location = new System.Drawing.Point(15, 331);
+            this.previousButton.Name = "previousButton";
+            this.previousButton.Size = new System.Drawing.Size(74, 23);
+            this.previousButton.TabIndex = 19;
+            this.previousButton.Text = "Previous";
+            this.previousButton.Click += new System.EventHandler(this.previousButton_Click);
             // 
             // origText
             // 
@@ -226,30 +226,30 @@ namespace ODTranslateAid
             this.resettranslationsToolStripMenuItem.Text = "Reset translations";
             this.resettranslationsToolStripMenuItem.Click += new System.EventHandler(this.resettranslationsToolStripMenuItem_Click);
             // 
-            // button3
+            // findNextButton
             // 
-            this.button3.Location = new System.Drawing.Point(332, 359);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(194, 23);
-            this.button3.TabIndex = 30;
-            this.button3.Text = "Find next untranslated phrase";
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.findNextButton.Location = new System.Drawing.Point(332, 359);
+            this.findNextButton.Name = "findNextButton";
+            this.findNextButton.Size = new System.Drawing.Size(194, 23);
+            this.findNextButton.TabIndex = 30;
+            this.findNextButton.Text = "Find next untranslated phrase";
+            this.findNextButton.Click += new System.EventHandler(this.findNextButton_Click);
             // 
-            // button4
+            // findPreviousButton
             // 
-            this.button4.Location = new System.Drawing.Point(15, 359);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(194, 23);
-            this.button4.TabIndex = 30;
-            this.button4.Text = "Find previous untranslated phrase";
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.findPreviousButton.Location = new System.Drawing.Point(15, 359);
+            this.findPreviousButton.Name = "findPreviousButton";
+            this.findPreviousButton.Size = new System.Drawing.Size(194, 23);
+            this.findPreviousButton.TabIndex = 30;
+            this.findPreviousButton.Text = "Find previous untranslated phrase";
+            this.findPreviousButton.Click += new System.EventHandler(this.findPreviousButton_Click);
             // 
             // FormODAid
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(519, 383);
-            this.Controls.Add(this.button4);
-            this.Controls.Add(this.button3);
+            this.Controls.Add(this.findPreviousButton);
+            this.Controls.Add(this.findNextButton);
             this.Controls.Add(this.menuStrip2);
             this.Controls.Add(this.toolStripContainer1);
             this.Controls.Add(this.label3);
@@ -258,8 +258,8 @@ namespace ODTranslateAid
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.origText);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.previousButton);
+            this.Controls.Add(this.nextButton);
             this.MainMenuStrip = this.menuStrip2;
             this.Name = "FormODAid";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -276,8 +276,8 @@ namespace ODTranslateAid
         }
         #endregion
 
-        private Button button1;
-        private Button button2;
+        private Button nextButton;
+        private Button previousButton;
         private TextBox origText;
         private Label label1;
         private Label label2;
@@ -294,7 +294,7 @@ namespace ODTranslateAid
         private ToolStripMenuItem specialToolStripMenuItem;
         private ToolStripMenuItem mergeinnewwordsfromnewerlangToolStripMenuItem;
         private ToolStripMenuItem resettranslationsToolStripMenuItem;
-        private Button button3;
-        private Button button4;
+        private Button findNextButton;
+        private Button findPreviousButton;
     }
 }

@@ -160,10 +160,10 @@ namespace ODTranslateAid
             if (indexCurrent == countOld) indexCurrent = translations.Count;
             if (indexCurrent >= 0 && indexCurrent < translations.Count)
                 entryNum.Text = "Entry " + (indexCurrent + 1) + " of " + translations.Count;
-            button2.Enabled = indexCurrent != -1 && translations.Count > 0;
-            button1.Enabled = indexCurrent != translations.Count && translations.Count > 0;
-            button4.Enabled = indexCurrent != -1 && translations.Count > 0;
-            button3.Enabled = indexCurrent != translations.Count && translations.Count > 0;
+            previousButton.Enabled = indexCurrent != -1 && translations.Count > 0;
+            nextButton.Enabled = indexCurrent != translations.Count && translations.Count > 0;
+            findPreviousButton.Enabled = indexCurrent != -1 && translations.Count > 0;
+            findNextButton.Enabled = indexCurrent != translations.Count && translations.Count > 0;
 
             // For example, 120 phrases before and 135 after reports 15 new phrases.
             MessageBox.Show((translations.Count - countOld) + " new source phrases added",
@@ -186,12 +186,12 @@ namespace ODTranslateAid
             translations.ClearDefinitions();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void previousButton_Click(object sender, EventArgs e)
         {
             Previous(true);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void nextButton_Click(object sender, EventArgs e)
         {
             Next(true);
         }
@@ -398,10 +398,10 @@ namespace ODTranslateAid
 
             // Each direction is disabled once its sentinel is reached, and all of them are
             // disabled when the list is empty.
-            button2.Enabled = indexCurrent != -1 && translations.Count > 0;
-            button1.Enabled = indexCurrent != translations.Count && translations.Count > 0;
-            button4.Enabled = indexCurrent != -1 && translations.Count > 0;
-            button3.Enabled = indexCurrent != translations.Count && translations.Count > 0;
+            previousButton.Enabled = indexCurrent != -1 && translations.Count > 0;
+            nextButton.Enabled = indexCurrent != translations.Count && translations.Count > 0;
+            findPreviousButton.Enabled = indexCurrent != -1 && translations.Count > 0;
+            findNextButton.Enabled = indexCurrent != translations.Count && translations.Count > 0;
 
             return true;
         }
@@ -420,10 +420,10 @@ namespace ODTranslateAid
             indexCurrent = newNdx;
             LoadFromTranslation();
 
-            button2.Enabled = indexCurrent != -1 && translations.Count > 0;
-            button1.Enabled = indexCurrent != translations.Count && translations.Count > 0;
-            button4.Enabled = indexCurrent != -1 && translations.Count > 0;
-            button3.Enabled = indexCurrent != translations.Count && translations.Count > 0;
+            previousButton.Enabled = indexCurrent != -1 && translations.Count > 0;
+            nextButton.Enabled = indexCurrent != translations.Count && translations.Count > 0;
+            findPreviousButton.Enabled = indexCurrent != -1 && translations.Count > 0;
+            findNextButton.Enabled = indexCurrent != translations.Count && translations.Count > 0;
 
             return true;
         }
@@ -476,7 +476,7 @@ namespace ODTranslateAid
 
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void findNextButton_Click(object sender, EventArgs e)
         {
             // find next untranslated entry
             do
@@ -495,7 +495,7 @@ namespace ODTranslateAid
 
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void findPreviousButton_Click(object sender, EventArgs e)
         {
             // find previous untranslated entry
             do

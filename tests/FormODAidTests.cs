@@ -39,7 +39,7 @@ namespace ODTranslateAid.Tests
                 Assert.NotNull(form.Icon);
                 Assert.Contains("%.2f", Get<Label>(form, "label3").Text);
                 Assert.Equal("no entry selected", Get<Label>(form, "entryNum").Text);
-                foreach (string button in new[] { "button1", "button2", "button3", "button4" })
+                foreach (string button in new[] { "nextButton", "previousButton", "findNextButton", "findPreviousButton" })
                     Assert.False(Get<Button>(form, button).Enabled);
             }
         }
@@ -62,9 +62,9 @@ namespace ODTranslateAid.Tests
             {
                 TextBox newText = Get<TextBox>(form, "newText");
                 newText.Text = "Hallo";
-                Get<Button>(form, "button1").PerformClick();
+                Get<Button>(form, "nextButton").PerformClick();
                 Assert.Equal("Bye", Get<TextBox>(form, "origText").Text);
-                Get<Button>(form, "button2").PerformClick();
+                Get<Button>(form, "previousButton").PerformClick();
                 Assert.Equal("Hallo", newText.Text);
                 Assert.Equal("Hallo", Get<TranslationFile>(form, "translations")[0].Value);
                 Assert.True(Get<TranslationFile>(form, "translations").dirtyBit);
@@ -77,15 +77,15 @@ namespace ODTranslateAid.Tests
             using (FormODAid form = Loaded("a=1\nb=\nc=3\nd=D\ne=5\n"))
             {
                 Label entryNum = Get<Label>(form, "entryNum");
-                Get<Button>(form, "button3").PerformClick();
+                Get<Button>(form, "findNextButton").PerformClick();
                 Assert.Equal("Entry 2 of 5", entryNum.Text);
-                Get<Button>(form, "button3").PerformClick();
+                Get<Button>(form, "findNextButton").PerformClick();
                 Assert.Equal("Entry 4 of 5", entryNum.Text);
-                Get<Button>(form, "button3").PerformClick();
+                Get<Button>(form, "findNextButton").PerformClick();
                 Assert.Equal("no entry selected", entryNum.Text);
-                Get<Button>(form, "button4").PerformClick();
+                Get<Button>(form, "findPreviousButton").PerformClick();
                 Assert.Equal("Entry 4 of 5", entryNum.Text);
-                Get<Button>(form, "button4").PerformClick();
+                Get<Button>(form, "findPreviousButton").PerformClick();
                 Assert.Equal("Entry 2 of 5", entryNum.Text);
             }
         }
