@@ -437,7 +437,7 @@ namespace ODTranslateAid
 
         private void newText_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 // Enter moves forward; Ctrl+Enter moves back.
                 if (e.Control)
